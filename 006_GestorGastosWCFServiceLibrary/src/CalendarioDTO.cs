@@ -1,0 +1,7 @@
+namespace GestorGastosWCFServiceLibrary
+{
+    public class CalendarioDTO: GestorGastos.Model.Calendario
+    {
+        public CalendarioDTO() { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace GestorGastosWCFServiceLibrary
+{
+    public class CategoriaProfesionalDTO:GestorGastos.Model.CategoriaProfesional
+    {
+        public CategoriaProfesionalDTO() { }
+    }
+}

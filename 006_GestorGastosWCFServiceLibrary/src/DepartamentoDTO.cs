@@ -1,0 +1,7 @@
+namespace GestorGastosWCFServiceLibrary
+{
+    public class DepartamentoDTO : GestorGastos.Model.Departamento
+    {
+        public DepartamentoDTO() { }
+    }
+}

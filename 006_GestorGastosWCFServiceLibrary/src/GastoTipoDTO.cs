@@ -1,0 +1,7 @@
+namespace GestorGastosWCFServiceLibrary
+{
+    public class GastoTipoDTO : GestorGastos.Model.GastoTipo
+    {
+        public GastoTipoDTO() { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace GestorGastosWCFServiceLibrary
+{
+    public class HojaEstadoTipoDTO : GestorGastos.Model.HojaEstadoTipo
+    {
+        public HojaEstadoTipoDTO() { }
+    }
+}

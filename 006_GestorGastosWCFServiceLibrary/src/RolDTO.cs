@@ -1,0 +1,7 @@
+namespace GestorGastosWCFServiceLibrary
+{
+    public class RolDTO:GestorGastos.Model.Rol
+    {
+        public RolDTO() { }
+    }
+}
