@@ -1,3 +1,4 @@
+using GestorGastosService = GestorGastos.App.GestorGastosService;
 using GestorGastos.Administracion.Properties;
 using System;
 using System.Collections.Generic;

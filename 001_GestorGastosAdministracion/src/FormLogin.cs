@@ -1,4 +1,4 @@
-using GestorGastos.Administracion.GestorGastosService;
+using GestorGastos.App.GestorGastosService;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -91,7 +91,7 @@ namespace GestorGastos.Data
                 // The detached sheet is attached and flagged Modified so every column is written,
                 // not only changed ones.
                 entities.Hojas.Attach(hoja);
-                entities.Entry(hoja).State = System.Data.EntityState.Modified;
+                entities.Entry(hoja).State = System.Data.Entity.EntityState.Modified;
 
                 updatedRegs = entities.SaveChanges();
             }

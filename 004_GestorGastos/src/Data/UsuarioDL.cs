@@ -2,7 +2,7 @@ using GestorGastos.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data;
 using System.Data.Entity;
 
@@ -107,7 +107,7 @@ namespace GestorGastos.Data
                     usuario.UsuarioSupervisor = null;
                 }
                 bd.Usuarios.Attach(usuario);
-                bd.Entry(usuario).State = System.Data.EntityState.Modified;
+                bd.Entry(usuario).State = System.Data.Entity.EntityState.Modified;
                 bd.SaveChanges();
             }
         }
@@ -125,7 +125,7 @@ namespace GestorGastos.Data
                     usuario.IndBaja = true;
 
                 bd.Usuarios.Attach(usuario);
-                bd.Entry(usuario).State = System.Data.EntityState.Modified;
+                bd.Entry(usuario).State = System.Data.Entity.EntityState.Modified;
                 bd.SaveChanges();
             }
         }

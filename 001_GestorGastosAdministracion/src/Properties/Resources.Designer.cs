@@ -1,0 +1,41 @@
+namespace GestorGastos.Administracion.Properties {
+    
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        internal Resources() {
+        }
+        
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("GestorGastos.Administracion.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+        
+        internal static System.Drawing.Bitmap LoginGG {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("LoginGG")));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap configuracion_m {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("configuracion_m")));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap No_check {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("No_check")));
+            }
+        }
+    }
+}
