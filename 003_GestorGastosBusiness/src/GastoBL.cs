@@ -116,6 +116,8 @@ namespace GestorGastos.Business
             {
                 gasto.IndBaja = true;
                 Data.GastoDL.UpdateGasto(gasto);
+                if (gasto.IdHoja != null)
+                    HojaBL.ActualizarImporteTotal(gasto.IdHoja.Value);
                 return true;
             }
             else

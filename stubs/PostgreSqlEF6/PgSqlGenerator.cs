@@ -348,13 +348,8 @@ namespace PostgreSqlEF6
             {
                 switch (f.Function.Name)
                 {
-                    case "Contains": return "(strpos(" + a[0] + ", " + a[1] + ") > 0)";
-                    case "StartsWith": return "(strpos(" + a[0] + ", " + a[1] + ") = 1)";
-                    case "Length": return "char_length(" + a[0] + ")";
-                    case "ToUpper": return "upper(" + a[0] + ")";
-                    case "ToLower": return "lower(" + a[0] + ")";
-                    case "Trim": return "btrim(" + a[0] + ")";
-                    case "Concat": return "(" + a[0] + " || " + a[1] + ")";
+                    // IndexOf(search, text) is 1-based and 0 when not found, as strpos.
+                    case "IndexOf": return "strpos(" + a[1] + ", " + a[0] + ")";
                     default: throw new NotSupportedException("PostgreSqlEF6: Edm." + f.Function.Name);
                 }
             }

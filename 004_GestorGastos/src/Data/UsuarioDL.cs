@@ -154,22 +154,24 @@ namespace GestorGastos.Data
 
         public static List<Usuario> GetUsuariosByIdDepartamentof(int idDepartamento)
         {
-            var bd = new GestorGastosBDEntities();
-            Usuario usuario = new Usuario();
-            IQueryable<Usuario> query = bd.Usuarios.Where(u => u.IdDepartamento == idDepartamento);
+            using (var bd = new GestorGastosBDEntities())
+            {
+                Usuario usuario = new Usuario();
+                IQueryable<Usuario> query = bd.Usuarios.Where(u => u.IdDepartamento == idDepartamento);
 
-            return query.ToList();
-
+                return query.ToList();
+            }
         }
 
         public static List<Usuario> GetUsuariosByIdCategoria(int idCategoria)
         {
-            var bd = new GestorGastosBDEntities();
-            Usuario usuario = new Usuario();
-            IQueryable<Usuario> query = bd.Usuarios.Where(u => u.IdCategoriaProfesional == idCategoria);
+            using (var bd = new GestorGastosBDEntities())
+            {
+                Usuario usuario = new Usuario();
+                IQueryable<Usuario> query = bd.Usuarios.Where(u => u.IdCategoriaProfesional == idCategoria);
 
-            return query.ToList();
-
+                return query.ToList();
+            }
         }
 
 
