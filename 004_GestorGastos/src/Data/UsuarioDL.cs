@@ -157,7 +157,7 @@ namespace GestorGastos.Data
             using (var bd = new GestorGastosBDEntities())
             {
                 Usuario usuario = new Usuario();
-                IQueryable<Usuario> query = bd.Usuarios.Where(u => u.IdDepartamento == idDepartamento);
+                IQueryable<Usuario> query = bd.Usuarios.Include("UsuarioSupervisor").Where(u => u.IdDepartamento == idDepartamento);
 
                 return query.ToList();
             }
@@ -168,7 +168,7 @@ namespace GestorGastos.Data
             using (var bd = new GestorGastosBDEntities())
             {
                 Usuario usuario = new Usuario();
-                IQueryable<Usuario> query = bd.Usuarios.Where(u => u.IdCategoriaProfesional == idCategoria);
+                IQueryable<Usuario> query = bd.Usuarios.Include("UsuarioSupervisor").Where(u => u.IdCategoriaProfesional == idCategoria);
 
                 return query.ToList();
             }
