@@ -25,7 +25,7 @@ namespace GestorGastos.Administracion
             IsMdiContainer = true;
             MainMenuStrip = menuPrincipal;
             Controls.Add(menuPrincipal);
-            ClientSize = new System.Drawing.Size(1100, 700);
+            ClientSize = new System.Drawing.Size(1260, 720);
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Gestión gastos personales (Administración)";
         }

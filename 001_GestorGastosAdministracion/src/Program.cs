@@ -10,6 +10,9 @@ namespace GestorGastos.Administracion
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Mono's WCF client hands its replies to the thread's synchronization context, which a
+            // form blocked in a service call never runs: without it the calls complete.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.Run(new FormLogin());
         }
     }
