@@ -36,7 +36,6 @@ namespace PostgreSqlEF6
             switch (((PrimitiveType)type.EdmType).PrimitiveTypeKind)
             {
                 case PrimitiveTypeKind.Int32: return "int4";
-                case PrimitiveTypeKind.Int64: return "int8";
                 case PrimitiveTypeKind.Boolean: return "bool";
                 case PrimitiveTypeKind.Decimal: return "numeric";
                 case PrimitiveTypeKind.DateTime: return "timestamp";

@@ -46,7 +46,6 @@ namespace PostgreSqlEF6
             switch (((PrimitiveType)type.EdmType).PrimitiveTypeKind)
             {
                 case PrimitiveTypeKind.Int32: parameter.DbType = DbType.Int32; break;
-                case PrimitiveTypeKind.Int64: parameter.DbType = DbType.Int64; break;
                 case PrimitiveTypeKind.Boolean: parameter.DbType = DbType.Boolean; break;
                 case PrimitiveTypeKind.Decimal: parameter.DbType = DbType.Decimal; break;
                 case PrimitiveTypeKind.DateTime: parameter.DbType = DbType.DateTime; break;
@@ -65,9 +64,7 @@ namespace PostgreSqlEF6
         private static string Table(DbExpression target)
         {
             var set = ((DbScanExpression)target).Target;
-            var schema = set.MetadataProperties.Contains("Schema") ? set.MetadataProperties["Schema"].Value as string : null;
-            var table = set.MetadataProperties.Contains("Table") ? set.MetadataProperties["Table"].Value as string : null;
-            return Quote(schema ?? "public") + "." + Quote(table ?? set.Name);
+            return Quote(set.Schema ?? "public") + "." + Quote(set.Table ?? set.Name);
         }
 
         private static string Join(string prefix, string name)
@@ -84,7 +81,7 @@ namespace PostgreSqlEF6
         private static IEnumerable<string> Columns(TypeUsage type, string prefix)
         {
             var structural = type.EdmType as StructuralType;
-            if (structural == null || structural is AssociationType)
+            if (structural == null)
                 return new[] { ColumnName(prefix) };
             return structural.Members.OfType<EdmProperty>().SelectMany(p => Columns(p.TypeUsage, Join(prefix, p.Name)));
         }
@@ -94,6 +91,7 @@ namespace PostgreSqlEF6
             return ((CollectionType)collection.ResultType.EdmType).TypeUsage;
         }
 
+        // A scan is named directly; any other input is a subquery.
         private string From(DbExpression input, string name)
         {
             if (input is DbScanExpression)
@@ -116,8 +114,6 @@ namespace PostgreSqlEF6
         {
             switch (e.ExpressionKind)
             {
-                case DbExpressionKind.Scan:
-                    return "SELECT * FROM " + Table(e);
                 case DbExpressionKind.Filter:
                     {
                         var f = (DbFilterExpression)e;
@@ -133,51 +129,20 @@ namespace PostgreSqlEF6
                         var s = (DbSortExpression)e;
                         return "SELECT * FROM " + From(s.Input) + OrderBy(s.SortOrder);
                     }
-                case DbExpressionKind.Skip:
-                    {
-                        var s = (DbSkipExpression)e;
-                        return "SELECT * FROM " + From(s.Input) + OrderBy(s.SortOrder) + " OFFSET " + Expr(s.Count);
-                    }
                 case DbExpressionKind.Limit:
                     {
                         var l = (DbLimitExpression)e;
                         return "SELECT * FROM " + From(l.Argument, NewAlias("Limit_")) + " LIMIT " + Expr(l.Limit);
                     }
-                case DbExpressionKind.Distinct:
-                    return "SELECT DISTINCT * FROM " + From(((DbDistinctExpression)e).Argument, NewAlias("Distinct_"));
-                case DbExpressionKind.UnionAll:
-                case DbExpressionKind.Intersect:
-                case DbExpressionKind.Except:
-                    {
-                        var b = (DbBinaryExpression)e;
-                        var op = e.ExpressionKind == DbExpressionKind.UnionAll ? " UNION ALL " : e.ExpressionKind == DbExpressionKind.Intersect ? " INTERSECT " : " EXCEPT ";
-                        return "(" + Query(b.Left) + ")" + op + "(" + Query(b.Right) + ")";
-                    }
                 case DbExpressionKind.GroupBy:
                     return GroupBy((DbGroupByExpression)e);
                 case DbExpressionKind.InnerJoin:
                 case DbExpressionKind.LeftOuterJoin:
-                case DbExpressionKind.FullOuterJoin:
                     {
                         var j = (DbJoinExpression)e;
-                        var kind = e.ExpressionKind == DbExpressionKind.InnerJoin ? " INNER JOIN " : e.ExpressionKind == DbExpressionKind.LeftOuterJoin ? " LEFT OUTER JOIN " : " FULL OUTER JOIN ";
+                        var kind = e.ExpressionKind == DbExpressionKind.InnerJoin ? " INNER JOIN " : " LEFT OUTER JOIN ";
                         return "SELECT " + JoinColumns(new[] { j.Left, j.Right }) + " FROM " + From(j.Left) + kind + From(j.Right) + " ON " + Expr(j.JoinCondition);
                     }
-                case DbExpressionKind.CrossJoin:
-                    {
-                        var j = (DbCrossJoinExpression)e;
-                        return "SELECT " + JoinColumns(j.Inputs) + " FROM " + string.Join(" CROSS JOIN ", j.Inputs.Select(From));
-                    }
-                case DbExpressionKind.CrossApply:
-                case DbExpressionKind.OuterApply:
-                    {
-                        var a = (DbApplyExpression)e;
-                        var kind = e.ExpressionKind == DbExpressionKind.CrossApply ? " CROSS JOIN LATERAL " : " LEFT OUTER JOIN LATERAL ";
-                        return "SELECT " + JoinColumns(new[] { a.Input, a.Apply }) + " FROM " + From(a.Input) + kind + From(a.Apply)
-                            + (e.ExpressionKind == DbExpressionKind.OuterApply ? " ON TRUE" : "");
-                    }
-                case DbExpressionKind.NewInstance:
-                    return string.Join(" UNION ALL ", ((DbNewInstanceExpression)e).Arguments.Select(a => "SELECT " + Select(a)));
                 default:
                     throw new NotSupportedException("PostgreSqlEF6: " + e.ExpressionKind);
             }
@@ -210,13 +175,9 @@ namespace PostgreSqlEF6
 
         private string Aggregate(DbFunctionAggregate a)
         {
-            var argument = (a.Distinct ? "DISTINCT " : "") + string.Join(", ", a.Arguments.Select(Expr));
-            switch (a.Function.Name)
-            {
-                case "Count": return "CAST(COUNT(" + argument + ") AS int4)";
-                case "BigCount": return "COUNT(" + argument + ")";
-                default: return a.Function.Name.ToUpperInvariant() + "(" + argument + ")";
-            }
+            if (a.Function.Name != "Count" || a.Distinct)
+                throw new NotSupportedException("PostgreSqlEF6: " + a.Function.Name);
+            return "CAST(COUNT(" + string.Join(", ", a.Arguments.Select(Expr)) + ") AS int4)";
         }
 
         // The select list of a projection, with its columns flattened.
@@ -236,9 +197,7 @@ namespace PostgreSqlEF6
                 var arguments = ((DbNewInstanceExpression)e).Arguments;
                 return Enumerable.Range(0, members.Count).SelectMany(i => Expand(arguments[i], Join(prefix, members[i].Name)));
             }
-            if (e.ExpressionKind == DbExpressionKind.Null)
-                return Columns(e.ResultType, "").Select(c => new KeyValuePair<string, string>(Join(prefix, c == "X" ? "" : c), "NULL"));
-            return Columns(e.ResultType, "").Select(c => new KeyValuePair<string, string>(Join(prefix, c == "X" ? "" : c), Path(e, c)));
+            return Columns(e.ResultType, "").Select(c => new KeyValuePair<string, string>(Join(prefix, c), Path(e, c)));
         }
 
         // A column reached from a variable through properties: "variable"."path_of_properties".
@@ -251,7 +210,7 @@ namespace PostgreSqlEF6
                 names.Insert(0, p.Property.Name);
                 e = p.Instance;
             }
-            if (suffix != "X" && suffix.Length > 0)
+            if (suffix.Length > 0)
                 names.Add(suffix);
             var path = ColumnName(string.Join("_", names));
             if (e.ExpressionKind == DbExpressionKind.VariableReference)
@@ -259,11 +218,6 @@ namespace PostgreSqlEF6
                 var name = ((DbVariableReferenceExpression)e).VariableName;
                 string target;
                 return Quote(alias.TryGetValue(name, out target) ? target : name) + "." + Quote(path);
-            }
-            if (e.ExpressionKind == DbExpressionKind.Element)
-            {
-                var name = NewAlias("Element_");
-                return "(SELECT " + Quote(name) + "." + Quote(path) + " FROM " + From(((DbElementExpression)e).Argument, name) + " LIMIT 1)";
             }
             throw new NotSupportedException("PostgreSqlEF6: property of " + e.ExpressionKind);
         }
@@ -283,44 +237,13 @@ namespace PostgreSqlEF6
                 case DbExpressionKind.VariableReference:
                     return Path(e, "");
                 case DbExpressionKind.Equals: return Binary(e, " = ");
-                case DbExpressionKind.NotEquals: return Binary(e, " <> ");
                 case DbExpressionKind.GreaterThan: return Binary(e, " > ");
-                case DbExpressionKind.GreaterThanOrEquals: return Binary(e, " >= ");
-                case DbExpressionKind.LessThan: return Binary(e, " < ");
-                case DbExpressionKind.LessThanOrEquals: return Binary(e, " <= ");
                 case DbExpressionKind.And: return Binary(e, " AND ");
                 case DbExpressionKind.Or: return Binary(e, " OR ");
-                case DbExpressionKind.Plus: return Arithmetic(e, " + ");
-                case DbExpressionKind.Minus: return Arithmetic(e, " - ");
-                case DbExpressionKind.Multiply: return Arithmetic(e, " * ");
-                case DbExpressionKind.Divide: return Arithmetic(e, " / ");
-                case DbExpressionKind.Modulo: return Arithmetic(e, " % ");
-                case DbExpressionKind.UnaryMinus: return "(-" + Expr(((DbArithmeticExpression)e).Arguments[0]) + ")";
-                case DbExpressionKind.Not: return "(NOT " + Expr(((DbNotExpression)e).Argument) + ")";
                 case DbExpressionKind.IsNull:
                     {
                         var argument = ((DbIsNullExpression)e).Argument;
                         return "(" + Expand(argument, "").First().Value + " IS NULL)";
-                    }
-                case DbExpressionKind.IsEmpty:
-                    return "(NOT EXISTS (" + Query(((DbIsEmptyExpression)e).Argument) + "))";
-                case DbExpressionKind.Element:
-                    return "(" + Query(((DbElementExpression)e).Argument) + ")";
-                case DbExpressionKind.Cast:
-                    return "CAST(" + Expr(((DbCastExpression)e).Argument) + " AS " + PgProviderManifest.StoreTypeName(e.ResultType) + ")";
-                case DbExpressionKind.Case:
-                    {
-                        var c = (DbCaseExpression)e;
-                        var sql = "CASE";
-                        for (int i = 0; i < c.When.Count; i++)
-                            sql += " WHEN " + Expr(c.When[i]) + " THEN " + Expr(c.Then[i]);
-                        return sql + " ELSE " + Expr(c.Else) + " END";
-                    }
-                case DbExpressionKind.Like:
-                    {
-                        var l = (DbLikeExpression)e;
-                        return "(" + Expr(l.Argument) + " LIKE " + Expr(l.Pattern)
-                            + (l.Escape.ExpressionKind == DbExpressionKind.Null ? "" : " ESCAPE " + Expr(l.Escape)) + ")";
                     }
                 case DbExpressionKind.Function:
                     return Function((DbFunctionExpression)e);
@@ -335,45 +258,27 @@ namespace PostgreSqlEF6
             return "(" + Expr(b.Left) + op + Expr(b.Right) + ")";
         }
 
-        private string Arithmetic(DbExpression e, string op)
-        {
-            var a = ((DbArithmeticExpression)e).Arguments;
-            return "(" + Expr(a[0]) + op + Expr(a[1]) + ")";
-        }
-
         private string Function(DbFunctionExpression f)
         {
-            var a = f.Arguments.Select(Expr).ToList();
-            if (f.Function.NamespaceName == "Edm")
-            {
-                switch (f.Function.Name)
-                {
-                    // IndexOf(search, text) is 1-based and 0 when not found, as strpos.
-                    case "IndexOf": return "strpos(" + a[1] + ", " + a[0] + ")";
-                    default: throw new NotSupportedException("PostgreSqlEF6: Edm." + f.Function.Name);
-                }
-            }
-            return Quote(f.Function.Name) + "(" + string.Join(", ", a) + ")";
+            // String.Contains arrives as Edm.IndexOf(search, text) > 0: 1-based and 0 when not
+            // found, as strpos.
+            if (f.Function.NamespaceName != "Edm" || f.Function.Name != "IndexOf")
+                throw new NotSupportedException("PostgreSqlEF6: " + f.Function.FullName);
+            return "strpos(" + Expr(f.Arguments[1]) + ", " + Expr(f.Arguments[0]) + ")";
         }
 
         private string Insert(DbInsertCommandTree tree)
         {
-            var table = Table(tree.Target.Expression) + " AS " + Quote(tree.Target.VariableName);
-            var sql = tree.SetClauses.Count == 0
-                ? "INSERT INTO " + table + " DEFAULT VALUES"
-                : "INSERT INTO " + table + " (" + string.Join(", ", tree.SetClauses.Cast<DbSetClause>().Select(c => Quote(((DbPropertyExpression)c.Property).Property.Name)))
-                    + ") VALUES (" + string.Join(", ", tree.SetClauses.Cast<DbSetClause>().Select(c => Expr(c.Value))) + ")";
+            var columns = tree.SetClauses.Cast<DbSetClause>().Select(c => Quote(((DbPropertyExpression)c.Property).Property.Name));
+            var values = tree.SetClauses.Cast<DbSetClause>().Select(c => Expr(c.Value));
+            var sql = "INSERT INTO " + Table(tree.Target.Expression) + " AS " + Quote(tree.Target.VariableName)
+                + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", values) + ")";
             return sql + Returning(tree.Returning);
         }
 
         private string Update(DbUpdateCommandTree tree)
         {
-            var sets = tree.SetClauses.Cast<DbSetClause>().Select(c => Quote(((DbPropertyExpression)c.Property).Property.Name) + " = " + Expr(c.Value)).ToList();
-            if (sets.Count == 0)
-            {
-                var key = Quote(((DbScanExpression)tree.Target.Expression).Target.ElementType.KeyMembers[0].Name);
-                sets.Add(key + " = " + key);
-            }
+            var sets = tree.SetClauses.Cast<DbSetClause>().Select(c => Quote(((DbPropertyExpression)c.Property).Property.Name) + " = " + Expr(c.Value));
             return "UPDATE " + Table(tree.Target.Expression) + " AS " + Quote(tree.Target.VariableName) + " SET " + string.Join(", ", sets)
                 + " WHERE " + Expr(tree.Predicate) + Returning(tree.Returning);
         }
