@@ -29,19 +29,5 @@ namespace PostgreSqlEF6
         {
             return null;
         }
-
-        // Store type name for a primitive type, as written in CAST.
-        internal static string StoreTypeName(TypeUsage type)
-        {
-            switch (((PrimitiveType)type.EdmType).PrimitiveTypeKind)
-            {
-                case PrimitiveTypeKind.Int32: return "int4";
-                case PrimitiveTypeKind.Boolean: return "bool";
-                case PrimitiveTypeKind.Decimal: return "numeric";
-                case PrimitiveTypeKind.DateTime: return "timestamp";
-                case PrimitiveTypeKind.Binary: return "bytea";
-                default: return "text";
-            }
-        }
     }
 }

@@ -24,7 +24,7 @@ namespace PostgreSqlEF6
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
         {
-            return CreateCommandDefinition(PgSqlGenerator.CreateCommand(commandTree));
+            return CreateCommandDefinition(PgSqlGenerator.CreateCommand(providerManifest, commandTree));
         }
 
         protected override string GetDbProviderManifestToken(DbConnection connection)

@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Entity.Core.Common;
 using System.Data.Entity.Core.Common.CommandTrees;
 using System.Data.Entity.Core.Metadata.Edm;
 using System.Linq;
@@ -15,12 +16,18 @@ namespace PostgreSqlEF6
     internal class PgSqlGenerator
     {
         private readonly NpgsqlCommand command = new NpgsqlCommand();
+        private readonly DbProviderManifest manifest;
         private readonly Dictionary<string, string> alias = new Dictionary<string, string>();
         private int count;
 
-        public static NpgsqlCommand CreateCommand(DbCommandTree tree)
+        private PgSqlGenerator(DbProviderManifest manifest)
         {
-            var generator = new PgSqlGenerator();
+            this.manifest = manifest;
+        }
+
+        public static NpgsqlCommand CreateCommand(DbProviderManifest manifest, DbCommandTree tree)
+        {
+            var generator = new PgSqlGenerator(manifest);
             var command = generator.command;
             foreach (var parameter in tree.Parameters)
                 generator.AddParameter(parameter.Key, parameter.Value, null);
@@ -230,7 +237,7 @@ namespace PostgreSqlEF6
                 case DbExpressionKind.Constant:
                     return AddParameter("p" + command.Parameters.Count, e.ResultType, ((DbConstantExpression)e).Value);
                 case DbExpressionKind.Null:
-                    return "CAST(NULL AS " + PgProviderManifest.StoreTypeName(e.ResultType) + ")";
+                    return "CAST(NULL AS " + manifest.GetStoreType(e.ResultType).EdmType.Name + ")";
                 case DbExpressionKind.ParameterReference:
                     return "@" + ((DbParameterReferenceExpression)e).ParameterName;
                 case DbExpressionKind.Property:
