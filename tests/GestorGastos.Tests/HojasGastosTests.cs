@@ -16,8 +16,7 @@ namespace GestorGastos.Tests
         {
             this.fixture = fixture;
             cliente = fixture.Cliente;
-            cliente.ActualizarGastoTipo(new GastoTipoDTO { DescGastoTipo = "Tipo hojas", IndImporteLibre = true });
-            idGastoTipo = cliente.ObtenerGastosTipos().First(t => t.DescGastoTipo == "Tipo hojas").IdGastoTipo;
+            idGastoTipo = fixture.IdGastoTipo;
         }
 
         private HojaDTO HojaConGasto(UsuarioDTO usuario, decimal importe = 10m)

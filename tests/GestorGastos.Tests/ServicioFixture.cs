@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using GestorGastos.App.GestorGastosService;
 using Npgsql;
@@ -15,6 +16,9 @@ namespace GestorGastos.Tests
     {
         private readonly ServiceHost host;
         public GestorGastosServiceClient Cliente { get; private set; }
+
+        /// <summary>An expense type with a free amount, for the tests that record expenses.</summary>
+        public int IdGastoTipo { get; private set; }
 
         public ServicioFixture()
         {
@@ -33,6 +37,8 @@ namespace GestorGastos.Tests
             host = new ServiceHost(typeof(GestorGastosWCFServiceLibrary.GestorGastosService));
             host.Open();
             Cliente = new GestorGastosServiceClient();
+            Cliente.ActualizarGastoTipo(new GastoTipoDTO { DescGastoTipo = "Tipo hojas", IndImporteLibre = true });
+            IdGastoTipo = Cliente.ObtenerGastosTipos().Single(t => t.DescGastoTipo == "Tipo hojas").IdGastoTipo;
         }
 
         private int contador;

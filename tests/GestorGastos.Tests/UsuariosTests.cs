@@ -87,9 +87,7 @@ namespace GestorGastos.Tests
         {
             var jefa = fixture.NuevoUsuario("Jefa", 3);
             var empleado = fixture.NuevoUsuario("Ernesto", 2, jefa.IdUsuario);
-            cliente.ActualizarGastoTipo(new GastoTipoDTO { DescGastoTipo = "Tipo baja", IndImporteLibre = true });
-            var tipo = cliente.ObtenerGastosTipos().Single(t => t.DescGastoTipo == "Tipo baja");
-            cliente.ActualizarGasto(new GastoDTO { IdGastoTipo = tipo.IdGastoTipo, Unidades = 1, ImporteUnidad = 5m }, jefa.IdUsuario);
+            cliente.ActualizarGasto(new GastoDTO { IdGastoTipo = fixture.IdGastoTipo, Unidades = 1, ImporteUnidad = 5m }, jefa.IdUsuario);
             Assert.Single(cliente.ObtenerHojasUsuario(jefa.IdUsuario));
 
             cliente.EliminarUsuario(jefa.IdUsuario);
