@@ -95,6 +95,9 @@ namespace GestorGastos.Business
                 {
                     Data.UsuarioDL.DeleteUsuariosSupervisados(usuario.IdUsuario);
                 }
+                //Los datos que se envían a los clientes no llevan la contraseña: sin ella se conserva la actual
+                if (usuario.Password == null)
+                    usuario.Password = usuarioActual.Password;
                 Data.UsuarioDL.UpdateUsuario(usuario);
             }
             else

@@ -212,7 +212,6 @@ namespace GestorGastosWCFServiceLibrary
                 usuarioDTO.Nombre = usuario.Nombre;
                 usuarioDTO.NombreCompleto = usuario.NombreCompleto;
                 usuarioDTO.Username = usuario.Username;
-                usuarioDTO.Password = usuario.Password;
 
                 if (usuario.UsuarioSupervisor != null)
                 {
@@ -270,6 +269,8 @@ namespace GestorGastosWCFServiceLibrary
                 usuario.Username = usuarioDTO.Username;
                 if (usuarioDTO.UsuarioSupervisor != null)
                     usuario.UsuarioSupervisor = GestorGastos.Business.UsuarioBL.GetUsuario(usuarioDTO.UsuarioSupervisor.IdUsuario);
+                else if (usuarioDTO.IdUsuarioSupervisor.HasValue)
+                    usuario.UsuarioSupervisor = GestorGastos.Business.UsuarioBL.GetUsuario(usuarioDTO.IdUsuarioSupervisor.Value);
                 return usuario;
             }
 

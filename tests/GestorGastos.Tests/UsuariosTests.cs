@@ -28,6 +28,7 @@ namespace GestorGastos.Tests
             Assert.Equal("Sara Prueba", leido.NombreUsuarioSupervisor);
             Assert.Equal("Empleado", leido.DescRol);
             Assert.Equal("Activo", leido.Estado);
+            Assert.Null(leido.Password);
             Assert.Null(cliente.ObtenerUsuario(supervisor.IdUsuario).IdUsuarioSupervisor);
             Assert.Null(cliente.ObtenerUsuario(-1));
         }
@@ -76,8 +77,14 @@ namespace GestorGastos.Tests
             cliente.ActualizarUsuario(empleado);
             Assert.Equal(s1.IdUsuario, cliente.ObtenerUsuario(empleado.IdUsuario).IdUsuarioSupervisor);
 
+            // A user sent back as it was read keeps the supervisor and the password.
+            cliente.ActualizarUsuario(cliente.ObtenerUsuario(empleado.IdUsuario));
+            Assert.Equal(s1.IdUsuario, cliente.ObtenerUsuario(empleado.IdUsuario).IdUsuarioSupervisor);
+            Assert.Equal(empleado.IdUsuario, cliente.ValidarLoginUsuario(empleado.Username, "clave").IdUsuario);
+
             // Without a supervisor in the data, the link is removed.
             empleado.UsuarioSupervisor = null;
+            empleado.IdUsuarioSupervisor = null;
             cliente.ActualizarUsuario(empleado);
             Assert.Null(cliente.ObtenerUsuario(empleado.IdUsuario).IdUsuarioSupervisor);
         }
