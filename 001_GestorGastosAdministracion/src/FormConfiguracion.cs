@@ -224,13 +224,12 @@ namespace GestorGastos.Administracion
             // is what a disabled amount box always holds, sends null.
             if (!String.IsNullOrEmpty(txtImporte.Text))
             {
-                // decimal.TryParse uses the current culture. With a comma decimal separator,
-                // "12.50" becomes "12,50" and parses as 12.50. Under other cultures the comma is
-                // read by their rules, so the result depends on that culture.
+                // "12.50" becomes "12,50", which parses as 12.50 under the Spanish culture,
+                // whatever the machine's culture is.
                 string value = txtImporte.Text.Replace('.', ',');
                 value = String.Format("{0:0.00}", value);
                 // When parsing fails, Importe is not assigned here.
-                if (decimal.TryParse(value, out importe))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, new System.Globalization.CultureInfo("es-ES"), out importe))
                     gastoTipo.Importe = importe;
             }
             else
@@ -241,7 +240,7 @@ namespace GestorGastos.Administracion
                 string value = txtImporteFestivo.Text.Replace('.', ',');
                 value = String.Format("{0:0.00}", value);
 
-                if (decimal.TryParse(value, out importe))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, new System.Globalization.CultureInfo("es-ES"), out importe))
                     gastoTipo.ImporteFestivo = importe;
             }
             else
@@ -261,6 +260,8 @@ namespace GestorGastos.Administracion
                     // Reloading also hides the edit panel, so the panel closes only after a
                     // successful save. On a service error it stays open with the entered data.
                     ActualizarGestionGastosTipo();
+                    this.pnlDepartamentos.Enabled = true;
+                    this.pnlCategorias.Enabled = true;
                     MessageBox.Show("Tipo de gasto actualizados correctamente.", "Tipos de gasto");
                 }
                 catch (Exception ex)
@@ -272,9 +273,6 @@ namespace GestorGastos.Administracion
             {
                 MostrarInformacion("No se han informado los datos correctamente.");
             }
-
-            this.pnlDepartamentos.Enabled = true;
-            this.pnlCategorias.Enabled = true;
         }
 
         /// <summary>
@@ -469,6 +467,8 @@ namespace GestorGastos.Administracion
                     servicioGG.ActualizarDepartamento(departamento);
                     // Reloading hides the edit panel, so it closes only when the save succeeds.
                     ActualizarGestionDepartamentos();
+                    this.pnlGastoTipo.Enabled = true;
+                    this.pnlCategorias.Enabled = true;
                     MessageBox.Show("Departamentos actualizados correctamente.", "Departamentos");
                 }
                 catch (Exception ex)
@@ -480,9 +480,6 @@ namespace GestorGastos.Administracion
             {
                 MostrarInformacion("No se han informado los datos correctamente.");
             }
-
-            this.pnlGastoTipo.Enabled = true;
-            this.pnlCategorias.Enabled = true;
         }
 
         /// <summary>
@@ -660,6 +657,8 @@ namespace GestorGastos.Administracion
                     servicioGG.ActualizarCategoria(categoria);
                     // Reloading hides the edit panel, so it stays open after a failed save.
                     ActualizarGestionCategorias();
+                    this.pnlGastoTipo.Enabled = true;
+                    this.pnlDepartamentos.Enabled = true;
                     MessageBox.Show("Categorías profesionales actualizadas correctamente.", "Categorías profesionales");
                 }
                 catch (Exception ex)
@@ -671,9 +670,6 @@ namespace GestorGastos.Administracion
             {
                 MostrarInformacion("No se han informado los datos correctamente.");
             }
-
-            this.pnlGastoTipo.Enabled = true;
-            this.pnlDepartamentos.Enabled = true;
         }
 
         /// <summary>

@@ -40,8 +40,11 @@ namespace GestorGastos.Administracion
                 // goes to the service.
                 if ((!string.IsNullOrEmpty(txtNombre.Text) && !string.IsNullOrEmpty(txtContrasena.Text)))
                 {
+                    lblNombreUsuarioError.Visible = false;
+                    lblContrasenaError.Visible = false;
                     var client = new GestorGastosServiceClient();
                     var usuario = client.ValidarLoginUsuario(txtNombre.Text, txtContrasena.Text);
+                    client.Close();
                     if ((usuario != null))
                     {
                         // Only users whose IdRol is 1 may open the admin window. Any other valid

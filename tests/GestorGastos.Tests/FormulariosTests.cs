@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using GestorGastos.Administracion;
 using Xunit;
@@ -72,6 +74,35 @@ namespace GestorGastos.Tests
                 Assert.Equal("Dep formulario", Campo<TextBox>(configuracion, "txtDescripcionDepartamento").Text);
                 Assert.False(Campo<Panel>(configuracion, "pnlGastoTipo").Enabled);
             }
+        }
+
+        [Fact]
+        public void ImporteConPuntoDecimalEnCulturaInglesa()
+        {
+            var cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            // Closes the confirmation message box that Aceptar shows.
+            var cierre = new System.Windows.Forms.Timer { Interval = 200 };
+            cierre.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
+            try
+            {
+                using (var configuracion = new FormConfiguracion())
+                {
+                    configuracion.Show();
+                    Campo<Button>(configuracion, "btnNuevoGastoTipo").PerformClick();
+                    Campo<TextBox>(configuracion, "txtDescripcionGastoTipo").Text = "Tipo importe";
+                    Campo<CheckBox>(configuracion, "chkImporteFijo").Checked = true;
+                    Campo<TextBox>(configuracion, "txtImporte").Text = "12.50";
+                    cierre.Start();
+                    Campo<Button>(configuracion, "btnAceptarGastoTipo").PerformClick();
+                }
+            }
+            finally
+            {
+                cierre.Dispose();
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+            Assert.Equal(12.50m, fixture.Cliente.ObtenerGastosTipos().Single(t => t.DescGastoTipo == "Tipo importe").Importe);
         }
     }
 }
