@@ -142,13 +142,15 @@ namespace GestorGastos.Data
         }
 
         public static Usuario GetUsuarioByUserName(string username) {
-            var bd = new GestorGastosBDEntities();
-            Usuario usuario = new Usuario();
-            IQueryable<Usuario> query = bd.Usuarios.Where(u => u.Username == username);
-            if (query.Count() > 0)
-                return query.First();
-            else
-                return null;
+            using (var bd = new GestorGastosBDEntities())
+            {
+                Usuario usuario = new Usuario();
+                IQueryable<Usuario> query = bd.Usuarios.Where(u => u.Username == username);
+                if (query.Count() > 0)
+                    return query.First();
+                else
+                    return null;
+            }
         }
 
 
