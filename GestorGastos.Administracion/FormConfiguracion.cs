@@ -14,7 +14,7 @@ namespace GestorGastos.Administracion
         /// They are set on a double-click or by the Nuevo buttons.
         /// </summary>
         int? idGastoTipoSelected;
-        int? idDepartementoSelected;
+        int? idDepartamentoSelected;
         int? idCategoriaProfesionalSelected;
 
         /// <summary>
@@ -380,24 +380,24 @@ namespace GestorGastos.Administracion
             if (e.RowIndex >= 0)
             {
                 DataGridViewRow selectedRow = this.dtgDepartamentos.Rows[e.RowIndex];
-                idDepartementoSelected = (int)selectedRow.Cells["IdDepartamento"].Value;
-                CargarPanelEdicionDepartamento(idDepartementoSelected);
+                idDepartamentoSelected = (int)selectedRow.Cells["IdDepartamento"].Value;
+                CargarPanelEdicionDepartamento(idDepartamentoSelected);
             }
         }
 
         /// <summary>
         /// Metodo que carga el panel de edicion de un departamento
         /// </summary>
-        private void CargarPanelEdicionDepartamento(int? idDepartementoSelected)
+        private void CargarPanelEdicionDepartamento(int? idDepartamentoSelected)
         {
             this.pnlEdicionDepartamento.Visible = true;
             lblDescripcionDepartamentoError.Visible = false;
 
-            if (idDepartementoSelected.HasValue)
+            if (idDepartamentoSelected.HasValue)
             {
                 try
                 {
-                    GestorGastosService.DepartamentoDTO departamento = servicioGG.ObtenerDepartamento(idDepartementoSelected.Value);
+                    GestorGastosService.DepartamentoDTO departamento = servicioGG.ObtenerDepartamento(idDepartamentoSelected.Value);
 
                     if (departamento != null)
                     {
@@ -434,8 +434,8 @@ namespace GestorGastos.Administracion
         /// </summary>
         private void btnNuevoDepartamento_Click(object sender, EventArgs e)
         {
-            idDepartementoSelected = null;
-            CargarPanelEdicionDepartamento(idDepartementoSelected);
+            idDepartamentoSelected = null;
+            CargarPanelEdicionDepartamento(idDepartamentoSelected);
         }
 
         /// <summary>
@@ -458,7 +458,7 @@ namespace GestorGastos.Administracion
             // The text is sent as typed, without trimming. Validation rejects only an empty box.
             departamento.DescDepartamento = txtDescripcionDepartamento.Text;
             // A new department is sent with id 0 through the same call used for edits.
-            departamento.IdDepartamento = idDepartementoSelected.GetValueOrDefault();
+            departamento.IdDepartamento = idDepartamentoSelected.GetValueOrDefault();
 
             if (ValidarDatosDepartamento(departamento))
             {

@@ -170,7 +170,7 @@ namespace GestorGastos.Business
 
         public static List<Usuario> GetUsuariosByIdDepartamento(int idDepartamento)
         {
-            return Data.UsuarioDL.GetUsuariosByIdDepartamentof(idDepartamento);
+            return Data.UsuarioDL.GetUsuariosByIdDepartamento(idDepartamento);
         }
 
         public static List<Usuario> GetUsuariosByIdCategoria(int idCategoria)

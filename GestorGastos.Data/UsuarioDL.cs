@@ -154,7 +154,7 @@ namespace GestorGastos.Data
         }
 
 
-        public static List<Usuario> GetUsuariosByIdDepartamentof(int idDepartamento)
+        public static List<Usuario> GetUsuariosByIdDepartamento(int idDepartamento)
         {
             using (var bd = new GestorGastosBDEntities())
             {

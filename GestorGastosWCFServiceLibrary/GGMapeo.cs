@@ -159,7 +159,7 @@ namespace GestorGastosWCFServiceLibrary
             return null;
         }
 
-        public static GestorGastos.Model.CategoriaProfesional MapearDepartamentoDTO(CategoriaProfesionalDTO categoriaDTO)
+        public static GestorGastos.Model.CategoriaProfesional MapearCategoriaDTO(CategoriaProfesionalDTO categoriaDTO)
         {
             if (categoriaDTO != null)
             {

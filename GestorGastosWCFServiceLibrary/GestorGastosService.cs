@@ -194,7 +194,7 @@ namespace GestorGastosWCFServiceLibrary
         {
             try
             {
-                CategoriaProfesional categoria = GGMapeo.MapearDepartamentoDTO(categoriaDTO);
+                CategoriaProfesional categoria = GGMapeo.MapearCategoriaDTO(categoriaDTO);
                 CategoriaProfesionalBL.ActualizarCategoria(categoria);
             }
             catch (Exception ex)
