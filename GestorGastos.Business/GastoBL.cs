@@ -100,7 +100,7 @@ namespace GestorGastos.Business
                 Hoja hoja = HojaBL.GetHoja(gasto.IdHoja.GetValueOrDefault());
                 if (hoja != null)
                 {
-                    if (hoja.IdHojaEstadoTipo == 1 && hoja.IdHojaEstadoTipo != null)
+                    if (hoja.IdHojaEstadoTipo == (int)HojaEstadoTipoEnum.ABIERTA && hoja.IdHojaEstadoTipo != null)
                         if (hoja.IdUsuarioCreador.GetValueOrDefault() == idUsuario)
                             editar = true;
                 }

@@ -93,7 +93,7 @@ namespace GestorGastos.Business
             Hoja hoja = Data.HojaDL.GetHoja(idHoja);
             if (hoja != null)
             {
-                hoja.IdHojaEstadoTipo = 2;
+                hoja.IdHojaEstadoTipo = (int)HojaEstadoTipoEnum.APROBADA;
                 hoja.IdUsuarioSupervisor = idUsuarioSupervisor;
                 hoja.FechaSupervision = DateTime.Today;
                 return Data.HojaDL.UpdateHoja(hoja);
@@ -109,7 +109,7 @@ namespace GestorGastos.Business
             Hoja hoja = Data.HojaDL.GetHoja(idHoja);
             if (hoja != null)
             {
-                hoja.IdHojaEstadoTipo = 3;
+                hoja.IdHojaEstadoTipo = (int)HojaEstadoTipoEnum.DENEGADA;
                 hoja.IdUsuarioSupervisor = idUsuarioSupervisor;
                 hoja.DesMotivoDenegada = motivo;
                 hoja.FechaSupervision = DateTime.Today;
@@ -129,7 +129,7 @@ namespace GestorGastos.Business
             Hoja hoja = GetHoja(idHoja);
             if (hoja != null)
             {
-                if (hoja.IdHojaEstadoTipo == 1 && hoja.IdHojaEstadoTipo != null)
+                if (hoja.IdHojaEstadoTipo == (int)HojaEstadoTipoEnum.ABIERTA && hoja.IdHojaEstadoTipo != null)
                     if (hoja.IdUsuarioCreador.GetValueOrDefault() == idUsuario)
                         eliminar = true;
             }
@@ -144,7 +144,7 @@ namespace GestorGastos.Business
             Hoja hoja = GetHoja(idHoja);
             if (hoja != null)
             {
-                if (hoja.IdHojaEstadoTipo == 1 )
+                if (hoja.IdHojaEstadoTipo == (int)HojaEstadoTipoEnum.ABIERTA)
                 {
                     Usuario usuario = UsuarioBL.GetUsuario(idUsuario);
                     Usuario usuarioCreador = UsuarioBL.GetUsuario(hoja.IdUsuarioCreador.GetValueOrDefault());
@@ -154,7 +154,7 @@ namespace GestorGastos.Business
                         //Será su supervisor si el usuario de la hoja no tiene asignado otro supervisor y el usuario tiene el rol de supervisor
                         if(usuarioCreador.UsuarioSupervisor == null)
                         {
-                            if (usuario.IdRol == 4)
+                            if (usuario.IdRol == (int)RolEnum.RESPONSABLE_NOMINA)
                                 supervisar = true;
                         }
                         else
@@ -188,7 +188,7 @@ namespace GestorGastos.Business
             Hoja hoja = new Hoja();
 
             hoja.FechaCreacion = DateTime.Now;
-            hoja.IdHojaEstadoTipo = 1;
+            hoja.IdHojaEstadoTipo = (int)HojaEstadoTipoEnum.ABIERTA;
             hoja.IdUsuarioCreador = idUsuario;
             hoja.IndBaja = false;
             hoja.Referencia = DateTime.Today.Month + "/" + DateTime.Today.Year;

@@ -90,8 +90,8 @@ namespace GestorGastos.Business
             Usuario usuarioActual = GetUsuario(usuario.IdUsuario);
             if (usuarioActual != null)
             {
-                //Si el usuario ya no tiene el rol usuario, borramos la asignación de supervisores
-                if (usuarioActual.IdRol.GetValueOrDefault() == 3 && usuario.IdRol.GetValueOrDefault() != 3)
+                //Si el usuario ya no tiene el rol supervisor, borramos la asignación de supervisores
+                if (usuarioActual.IdRol.GetValueOrDefault() == (int)RolEnum.SUPERVISOR && usuario.IdRol.GetValueOrDefault() != (int)RolEnum.SUPERVISOR)
                 {
                     Data.UsuarioDL.DeleteUsuariosSupervisados(usuario.IdUsuario);
                 }

@@ -57,7 +57,7 @@ namespace GestorGastos.Data
 
         public static List<Usuario> GetUsuariosSupervisores() {
             using (var bd = new GestorGastosBDEntities()) {
-                IOrderedQueryable <Usuario> query = bd.Usuarios.Where(u => u.IdRol == 3).OrderBy(u => u.NombreCompleto);
+                IOrderedQueryable <Usuario> query = bd.Usuarios.Where(u => u.IdRol == (int)RolEnum.SUPERVISOR).OrderBy(u => u.NombreCompleto);
                 foreach (Usuario c in query)
                     if (c.UsuarioSupervisor != null)
                         c.UsuarioSupervisor = GetUsuario(c.UsuarioSupervisor.IdUsuario);
