@@ -38,18 +38,18 @@ namespace GestorGastos.Administracion
                 Cursor = Cursors.WaitCursor;
                 // Both fields are required. Only empty text is rejected here, so whitespace still
                 // goes to the service.
-                if ((!string.IsNullOrEmpty(txtNombre.Text) && !string.IsNullOrEmpty(txtContrasena.Text)))
+                if (!string.IsNullOrEmpty(txtNombre.Text) && !string.IsNullOrEmpty(txtContrasena.Text))
                 {
                     lblNombreUsuarioError.Visible = false;
                     lblContrasenaError.Visible = false;
                     var client = new GestorGastosServiceClient();
                     var usuario = client.ValidarLoginUsuario(txtNombre.Text, txtContrasena.Text);
                     client.Close();
-                    if ((usuario != null))
+                    if (usuario != null)
                     {
                         // Only users whose IdRol is 1 may open the admin window. Any other valid
                         // user only gets a message.
-                        if ((usuario.IdRol == 1))
+                        if (usuario.IdRol == 1)
                         {
                             // The login form is hidden rather than closed while the admin window
                             // runs, because ShowDialog blocks here until that window closes.
@@ -78,7 +78,7 @@ namespace GestorGastos.Administracion
             }
             catch (Exception ex)
             {
-                MessageBox.Show(("Se ha producido un error: \n" + ex.Message), "GestorGastos");
+                MessageBox.Show("Se ha producido un error: \n" + ex.Message, "GestorGastos");
             }
             finally
             {

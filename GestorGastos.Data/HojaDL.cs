@@ -134,8 +134,7 @@ namespace GestorGastos.Data
             using (var entities = new GestorGastosBDEntities())
             {
                 // Returns the procedure's result value, not the new total.
-                int result = entities.prcUpdateHojaImporte(idHoja);
-                return (result);
+                return entities.prcUpdateHojaImporte(idHoja);
             }
         }
 

@@ -31,7 +31,6 @@ namespace GestorGastos.Data
         }
 
         public static Usuario GetUsuario(int idUsuario) {
-            Usuario usuario = new Usuario();
             using (var bd = new GestorGastosBDEntities()) {
                 IQueryable<Usuario> query = bd.Usuarios.Where(u => u.IdUsuario == idUsuario);
                 if (query.Count() > 0)
@@ -44,7 +43,6 @@ namespace GestorGastos.Data
 
         public static Usuario GetUsuarioSupervisor(int idUsuario)
         {
-            Usuario usuario = new Usuario();
             using (var bd = new GestorGastosBDEntities())
             {
                 IQueryable<Usuario> query = bd.Usuarios.Where(u => u.IdUsuario == idUsuario);
@@ -103,7 +101,7 @@ namespace GestorGastos.Data
                         usuario.UsuarioSupervisor = null;
                     }
                 } else {
-                    int filas = bd.prcDeleteUsuarioSupervisor(usuario.IdUsuario);
+                    bd.prcDeleteUsuarioSupervisor(usuario.IdUsuario);
                     usuario.UsuarioSupervisor = null;
                 }
                 bd.Usuarios.Attach(usuario);
@@ -144,7 +142,6 @@ namespace GestorGastos.Data
         public static Usuario GetUsuarioByUserName(string username) {
             using (var bd = new GestorGastosBDEntities())
             {
-                Usuario usuario = new Usuario();
                 IQueryable<Usuario> query = bd.Usuarios.Where(u => u.Username == username);
                 if (query.Count() > 0)
                     return query.First();
@@ -158,7 +155,6 @@ namespace GestorGastos.Data
         {
             using (var bd = new GestorGastosBDEntities())
             {
-                Usuario usuario = new Usuario();
                 IQueryable<Usuario> query = bd.Usuarios.Include("UsuarioSupervisor").Where(u => u.IdDepartamento == idDepartamento);
 
                 return query.ToList();
@@ -169,7 +165,6 @@ namespace GestorGastos.Data
         {
             using (var bd = new GestorGastosBDEntities())
             {
-                Usuario usuario = new Usuario();
                 IQueryable<Usuario> query = bd.Usuarios.Include("UsuarioSupervisor").Where(u => u.IdCategoriaProfesional == idCategoria);
 
                 return query.ToList();

@@ -1,7 +1,3 @@
-using System;
-using System.Data.Entity;
-using System.Data.Entity.Infrastructure;
-
 namespace GestorGastos.Model
 {
     using System;
